@@ -1,0 +1,240 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using ZedGraph;
+using System.Threading;
+
+namespace Monitor
+{
+    public partial class PRIBEMEX : Form
+    {
+        /// <summary>
+        /// These are static, so the port settings are shared by every instance of the form for the
+        /// whole process. Each one stays empty until it is assigned.
+        /// </summary>
+        public static string strPortName = "";
+        public static string strBaudRate = "";
+        public static string strDataBits = "";
+        public static string strStopBits = "";
+        #region MyRegion
+
+        /// <summary>
+        /// Like the port settings, these are static, so only one stream and one position exist per
+        /// process.
+        /// </summary>
+        static FileStream fs = null;
+        static long index = 0;
+        static int size = 4095;
+        static long first_timer = 0;
+
+        /// <summary>
+        /// Structs default to sequential layout, so the field order fixes the in-memory order. With
+        /// default packing, each double is aligned to eight bytes, which leaves gaps after the
+        /// leading byte fields.
+        /// </summary>
+        private struct Debug_GPS_Msg
+        {
+            public byte msg_type;
+            public byte length;
+            public double pps_gps_time;
+            public double pps_mcu_past_time;
+            public double pps_last_mcu_past_time;
+            public double pps_data_mcu_past_time;
+            public double pps_data_last_mcu_past_time;
+            public byte valid;
+            public byte flag;
+            public double scale;
+            public double extra_time_error;
+            public double osc_time_error;
+        }
+        public enum LogDebug
+        {
+            LogDebug_GPS = 1,
+        }
+
+        /// <summary>
+        /// The numbers are explicit and not contiguous, and their listed order has no effect. A new
+        /// entry must take an unused number rather than rely on its position.
+        /// </summary>
+        public enum LogMsg
+        {
+            LogMsg_SysState = 1,
+
+            LogMsg_PosSensor = 28,
+            LogMsg_Attitude = 30, //姿态
+            LogMsg_AttitudeQuaternion = 31,//无人机姿态
+            LogMsg_LocalPositionNed = 32,
+            LogMsg_DebugVect = 250,//调试
+
+            LogMsg_IMU = 3,
+            LogMsg_Magnet = 6,
+            LogMsg_Satellite = 7,
+        }
+        /// <summary>
+        /// Each step carries a fixed number. Client_Send_LastDataBlock is kept distinct from
+        /// Client_Send_DataBlock so that the final block can be told apart from the others.
+        /// </summary>
+        public enum Protocol
+        {
+            Client_Send_Filename = 0,
+            Client_Send_DataBlock = 1,
+            Client_Send_LastDataBlock = 2,
+            Server_ThisTime_Receieved = 3,
+            Server_Receieved_Over = 4
+        }
+        private struct RXM_DATA_Pack
+        {
+            public double prMes;
+            public double cpMes;
+            public float doMes;
+            public byte gnssId;
+            public byte svId;
+            public byte reserved2;
+            public byte sigId;
+            public byte freqId;
+            public ushort locktime;
+            public byte cno;
+            public byte prStdev;
+            public byte cpStdev;
+            public byte doStdev;
+            public byte trkStat;
+            public byte reserved3;
+        }
+        private struct UBX_NAV_PVT_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public uint iTOW;
+            public ushort year;
+            public byte month;
+            public byte day;
+            public byte hour;
+            public byte min;
+            public byte sec;
+            public byte valid;
+            public uint t_Acc;
+            public int nano;
+            public byte fix_type;
+            public byte flags;
+            public byte flags2;
+            public byte numSV;
+            public int lon;
+            public int lat;
+            public int height;
+            public int hMSL;
+            public uint hAcc;
+            public uint vAcc;
+            public int velN;
+            public int velE;
+            public int velD;
+            public int gSpeed;
+            public int headMot;
+            public uint sAcc;
+            public uint headAcc;
+            public ushort pDOP;
+            public byte res1;
+            public byte res2;
+            public byte res3;
+            public byte res4;
+            public byte res5;
+            public byte res6;
+            public int headVeh;
+            public byte res7;
+            public byte res8;
+            public byte res9;
+            public byte res10;
+        }
+        private struct UBX_NAV_TIMEGPS_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public uint iTOW;
+            public int fTOW;
+            public short week;
+            public sbyte leapS;
+            public byte valid;
+            public uint tAcc;
+        }
+
+        private struct UBX_RXM_RAWX_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public double rcvTow;
+            public ushort week;
+            public sbyte leapS;
+            public byte numMeas;
+            public byte recStat;
+            public byte reserved1;
+            public byte reserved2;
+            public byte reserved3;
+        }
+
+        struct UBX_RXM_SFRBX_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public byte gnssId;
+            public byte svId;
+            public byte reserved1;
+            public byte freqId;
+            public byte numWords;
+            public byte reserved2;
+            public byte version;
+            public byte reserved3;
+        }
+
+
+        private struct UBX_TIM_TM2_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public byte ch;
+            public byte flags;
+            public ushort count;
+            public ushort wnR;
+            public ushort wnF;
+            public uint towMsR;
+            public uint towSubMsR;
+            public uint towMsF;
+            public uint towSubMsF;
+            public uint accEst;
+        }
+
+        private struct UBX_TIM_TP_Pack
+        {
+            public byte CLASS;
+            public byte ID;
+            public ushort length;
+            public uint towMS;
+            public uint towSubMS;
+            public Int32 qErr;
+            public ushort week;
+            public byte flags;
+            public byte refInfo;
+        }
+        #endregion
+    }
+
+    internal static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // This must run before any window is created; once one exists, the call throws
+            // InvalidOperationException.
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Run blocks until this form closes, and then Main returns.
+            Application.Run(new PRIBEMEX());
+        }
+    }
+}
