@@ -26,6 +26,13 @@ namespace Monitor
         static long index = 0;
         static int size = 4095;
         static long first_timer = 0;
+        StreamWriter writer_UBX_NAV_PVT;
+        StreamWriter writer_UBX_NAV_TIMEGPS;
+        StreamWriter writer_UBX_TIM_TP;
+        StreamWriter writer_UBX_TIM_TM2;
+        StreamWriter writer_UBX_RXM_RAWX;
+        StreamWriter writer_UBX_RXM_SFRBX;
+        StreamWriter writer_Debug_GPS;
 
         /// <summary>
         /// Structs default to sequential layout, so the field order fixes the in-memory order. With

@@ -15,6 +15,17 @@ namespace Monitor
 {
     public partial class PRIBEMEX : Form
     {    
+        long send_count = 0;
+        long receive_count = 0;
+        List<float> x0 = new List<float>();
+        List<float> y0 = new List<float>();
+        List<float> x1 = new List<float>();
+        List<float> y1 = new List<float>();
+
+        public PRIBEMEX()
+        {
+            InitializeComponent();
+        }
         
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -864,6 +875,444 @@ namespace Monitor
                                 len = Send5.Text.Length;
                             }
 
+                        }
+                        send_count += len;
+                        label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    serialPort.Close();
+                    serialPort = new SerialPort();
+                    cmbPort.Items.Clear();
+                    cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                    SystemSounds.Beep.Play();
+                    btnSwitchSP.Text = "打开串口";
+                    btnSwitchSP.BackColor = Color.ForestGreen;
+
+                    cmbPort.Enabled = true;
+                    cmbBaudRate.Enabled = true;
+                    cmbDataBits.Enabled = true;
+                    cmbStopBit.Enabled = true;
+                    cmbParity.Enabled = true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("请先打开串口！");
+            }
+        }
+
+        /// <summary>
+        /// This does the same as labelS0_Click, using Send6.
+        /// </summary>
+        private void labelS6_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] SendPacket = new Byte[1];
+                try
+                {
+                    if (serialPort.IsOpen)
+                    {
+                        int len = 0;
+                        if (checkBox15.Checked)
+                        {
+
+                            string vvv = Send6.Text;
+                            string patterns = @"\s";
+                            string replaces = "";
+                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
+                            string str = rgx.Replace(vvv, replaces);
+
+                            len = (str.Length - str.Length % 2) / 2;
+                            for (int i = 0; i < len; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            if (str.Length % 2 != 0)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(str.Length - 1, 1), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                                len++;
+                            }
+                            if (checkBox14.Checked)
+                            {
+                                serialPort.WriteLine("");
+                                len += 2;
+                            }
+                        }
+                        else
+                        {
+                            if (checkBox14.Checked)
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send6.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                serialPort.WriteLine("");
+                                len = Send6.Text.Length + 2;
+                            }
+                            else
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send6.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                len = Send6.Text.Length;
+                            }
+
+                        }
+                        send_count += len;
+                        label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    serialPort.Close();
+                    serialPort = new SerialPort();
+                    cmbPort.Items.Clear();
+                    cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                    SystemSounds.Beep.Play();
+                    btnSwitchSP.Text = "打开串口";
+                    btnSwitchSP.BackColor = Color.ForestGreen;
+
+                    cmbPort.Enabled = true;
+                    cmbBaudRate.Enabled = true;
+                    cmbDataBits.Enabled = true;
+                    cmbStopBit.Enabled = true;
+                    cmbParity.Enabled = true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("请先打开串口！");
+            }
+        }
+
+        /// <summary>
+        /// This does the same as labelS0_Click, using Send7.
+        /// </summary>
+        private void labelS7_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] SendPacket = new Byte[1];
+                try
+                {
+                    if (serialPort.IsOpen)
+                    {
+                        int len = 0;
+                        if (checkBox15.Checked)
+                        {
+
+                            string vvv = Send7.Text;
+                            string patterns = @"\s";
+                            string replaces = "";
+                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
+                            string str = rgx.Replace(vvv, replaces);
+
+                            len = (str.Length - str.Length % 2) / 2;
+                            for (int i = 0; i < len; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            if (str.Length % 2 != 0)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(str.Length - 1, 1), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                                len++;
+                            }
+                            if (checkBox14.Checked)
+                            {
+                                serialPort.WriteLine("");
+                                len += 2;
+                            }
+                        }
+                        else
+                        {
+                            if (checkBox14.Checked)
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send7.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                serialPort.WriteLine("");
+                                len = Send7.Text.Length + 2;
+                            }
+                            else
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send7.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                len = Send7.Text.Length;
+                            }
+
+                        }
+                        send_count += len;
+                        label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    serialPort.Close();
+                    serialPort = new SerialPort();
+                    cmbPort.Items.Clear();
+                    cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                    SystemSounds.Beep.Play();
+                    btnSwitchSP.Text = "打开串口";
+                    btnSwitchSP.BackColor = Color.ForestGreen;
+
+                    cmbPort.Enabled = true;
+                    cmbBaudRate.Enabled = true;
+                    cmbDataBits.Enabled = true;
+                    cmbStopBit.Enabled = true;
+                    cmbParity.Enabled = true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("请先打开串口！");
+            }
+        }
+
+        /// <summary>
+        /// This does the same as labelS0_Click, using Send8.
+        /// </summary>
+        private void labelS8_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] SendPacket = new Byte[1];
+                try
+                {
+                    if (serialPort.IsOpen)
+                    {
+                        int len = 0;
+                        if (checkBox15.Checked)
+                        {
+
+                            string vvv = Send8.Text;
+                            string patterns = @"\s";
+                            string replaces = "";
+                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
+                            string str = rgx.Replace(vvv, replaces);
+
+                            len = (str.Length - str.Length % 2) / 2;
+                            for (int i = 0; i < len; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            if (str.Length % 2 != 0)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(str.Length - 1, 1), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                                len++;
+                            }
+                            if (checkBox14.Checked)
+                            {
+                                serialPort.WriteLine("");
+                                len += 2;
+                            }
+                        }
+                        else
+                        {
+                            if (checkBox14.Checked)
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send8.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                serialPort.WriteLine("");
+                                len = Send8.Text.Length + 2;
+                            }
+                            else
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send8.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                len = Send8.Text.Length;
+                            }
+
+                        }
+                        send_count += len;
+                        label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    serialPort.Close();
+                    serialPort = new SerialPort();
+                    cmbPort.Items.Clear();
+                    cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                    SystemSounds.Beep.Play();
+                    btnSwitchSP.Text = "打开串口";
+                    btnSwitchSP.BackColor = Color.ForestGreen;
+
+                    cmbPort.Enabled = true;
+                    cmbBaudRate.Enabled = true;
+                    cmbDataBits.Enabled = true;
+                    cmbStopBit.Enabled = true;
+                    cmbParity.Enabled = true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("请先打开串口！");
+            }
+        }
+
+        /// <summary>
+        /// This does the same as labelS0_Click, using Send9.
+        /// </summary>
+        private void labelS9_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] SendPacket = new Byte[1];
+                try
+                {
+                    if (serialPort.IsOpen)
+                    {
+                        int len = 0;
+                        if (checkBox15.Checked)
+                        {
+
+                            string vvv = Send9.Text;
+                            string patterns = @"\s";
+                            string replaces = "";
+                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
+                            string str = rgx.Replace(vvv, replaces);
+
+                            len = (str.Length - str.Length % 2) / 2;
+                            for (int i = 0; i < len; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            if (str.Length % 2 != 0)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(str.Length - 1, 1), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                                len++;
+                            }
+                            if (checkBox14.Checked)
+                            {
+                                serialPort.WriteLine("");
+                                len += 2;
+                            }
+                        }
+                        else
+                        {
+                            if (checkBox14.Checked)
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send9.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                serialPort.WriteLine("");
+                                len = Send9.Text.Length + 2;
+                            }
+                            else
+                            {
+                                Encoding encoding = Encoding.GetEncoding("gb2312");
+                                byte[] p = encoding.GetBytes(Send9.Text);
+                                serialPort.Write(p, 0, p.Length);
+                                len = Send9.Text.Length;
+                            }
+
+                        }
+                        send_count += len;
+                        label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    serialPort.Close();
+                    serialPort = new SerialPort();
+                    cmbPort.Items.Clear();
+                    cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+                    SystemSounds.Beep.Play();
+                    btnSwitchSP.Text = "打开串口";
+                    btnSwitchSP.BackColor = Color.ForestGreen;
+
+                    cmbPort.Enabled = true;
+                    cmbBaudRate.Enabled = true;
+                    cmbDataBits.Enabled = true;
+                    cmbStopBit.Enabled = true;
+                    cmbParity.Enabled = true;
+                }
+            }
+            else
+            {
+                MessageBox.Show("请先打开串口！");
+            }
+        }
+
+        /// <summary>
+        /// This sends textBox_send in the format the s_* radios choose, counted as labelS0_Click
+        /// counts. checkBox2 appends a line ending.
+        /// </summary>
+        private void button_Send_one_Click(object sender, EventArgs e)
+        {
+            if (serialPort.IsOpen)
+            {
+                Byte[] SendPacket = new Byte[1];
+                try
+                {
+                    if (serialPort.IsOpen)
+                    {
+                        int len = 0;
+                        if (s_hex.Checked)
+                        {
+
+                            string vvv = textBox_send.Text;
+                            string patterns = @"\s";
+                            string replaces = "";
+                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
+                            string str = rgx.Replace(vvv, replaces);
+
+                            len = (str.Length - str.Length % 2) / 2;
+                            for (int i = 0; i < len; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(i * 2, 2), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            if (str.Length % 2 != 0)
+                            {
+                                SendPacket[0] = Convert.ToByte(str.Substring(str.Length - 1, 1), 16);
+                                serialPort.Write(SendPacket, 0, 1);
+                                len++;
+                            }
+                        }
+                        else if (s_dex.Checked)
+                        {
+                            // "1 2 255" writes 0x01, 0x02, 0xFF. A number above 255 makes
+                            // Convert.ToByte throw, and bytes written before it stay sent.
+                            string[] str = textBox_send.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                            for (int i = 0; i < str.Length; i++)
+                            {
+                                SendPacket[0] = Convert.ToByte(str[i], 10);
+                                serialPort.Write(SendPacket, 0, 1);
+                            }
+                            len = str.Length;
+                        }
+                        else
+                        {
+                            Encoding encoding = Encoding.GetEncoding("gb2312");
+                            if (s_unicode.Checked) encoding = Encoding.Unicode;
+                            if (s_utf8.Checked) encoding = Encoding.UTF8;
+                            byte[] p = encoding.GetBytes(textBox_send.Text);
+                            serialPort.Write(p, 0, p.Length);
+                            len = textBox_send.Text.Length;
+                        }
+                        if (checkBox2.Checked)
+                        {
+                            serialPort.WriteLine("");
+                            len += 2;
                         }
                         send_count += len;
                         label8.Text = "TX: " + send_count.ToString() + " Bytes";
