@@ -317,6 +317,7 @@ namespace Monitor
             this.btnSwitchSP.Name = "btnSwitchSP";
             this.btnSwitchSP.Size = new System.Drawing.Size(195, 28);
             this.btnSwitchSP.Text = "打开串口";
+            this.btnSwitchSP.Click += new System.EventHandler(this.btnSwitchSP_Click);
             // 
             // Status
             // 
@@ -1081,6 +1082,7 @@ namespace Monitor
             this.Controls.Add(this.tabControl1);
             this.Name = "PRIBEMEX";
             this.Text = "PRIBEMEX";
+            this.Load += new System.EventHandler(this.PRIBEMEX_Load);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();

@@ -26,6 +26,64 @@ namespace Monitor
         {
             InitializeComponent();
         }
+
+        private void PRIBEMEX_Load(object sender, EventArgs e)
+        {
+            cmbPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+            if (cmbPort.Items.Count > 0)
+                cmbPort.SelectedIndex = 0;
+        }
+
+        private void btnSwitchSP_Click(object sender, EventArgs e)
+        {
+            if (!serialPort.IsOpen)
+            {
+                try
+                {
+                    strPortName = cmbPort.Text;
+                    strBaudRate = cmbBaudRate.Text;
+                    strDataBits = cmbDataBits.Text;
+                    strStopBits = cmbStopBit.Text;
+                    serialPort.PortName = strPortName;
+                    serialPort.BaudRate = Convert.ToInt32(strBaudRate);
+                    serialPort.DataBits = Convert.ToInt32(strDataBits);
+                    if (strStopBits == "1") serialPort.StopBits = StopBits.One;
+                    else if (strStopBits == "1.5") serialPort.StopBits = StopBits.OnePointFive;
+                    else if (strStopBits == "2") serialPort.StopBits = StopBits.Two;
+                    serialPort.Parity = (Parity)Enum.Parse(typeof(Parity), cmbParity.Text);
+                    serialPort.Open();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("错误：" + ex.Message);
+                    return;
+                }
+                btnSwitchSP.Text = "关闭串口";
+                btnSwitchSP.BackColor = Color.Firebrick;
+
+                cmbPort.Enabled = false;
+                cmbBaudRate.Enabled = false;
+                cmbDataBits.Enabled = false;
+                cmbStopBit.Enabled = false;
+                cmbParity.Enabled = false;
+                Status.Text = "串口已打开";
+            }
+            else
+            {
+                // Unchecking stops timer2 while the port is still open.
+                checkBox3.Checked = false;
+                serialPort.Close();
+                btnSwitchSP.Text = "打开串口";
+                btnSwitchSP.BackColor = Color.ForestGreen;
+
+                cmbPort.Enabled = true;
+                cmbBaudRate.Enabled = true;
+                cmbDataBits.Enabled = true;
+                cmbStopBit.Enabled = true;
+                cmbParity.Enabled = true;
+                Status.Text = "串口已关闭";
+            }
+        }
         
         private void timer1_Tick(object sender, EventArgs e)
         {

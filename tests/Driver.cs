@@ -75,7 +75,7 @@ namespace Monitor.Tests
         {
             Pump(ms);
             byte[] b = new byte[Device.BytesToRead];
-            Device.Read(b, 0, b.Length);
+            if (b.Length > 0) Device.Read(b, 0, b.Length);
             return b;
         }
 
