@@ -1072,7 +1072,9 @@ namespace Monitor
             // 
             // timer3
             // 
+            this.timer3.Enabled = true;
             this.timer3.Interval = 50;
+            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
             // PRIBEMEX
             // 

@@ -84,6 +84,39 @@ namespace Monitor
                 Status.Text = "串口已关闭";
             }
         }
+
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            // Mono never raises SerialPort.DataReceived, so received bytes are polled here.
+            if (serialPort.IsOpen && serialPort.BytesToRead > 0)
+            {
+                byte[] data = new byte[serialPort.BytesToRead];
+                int len = serialPort.Read(data, 0, data.Length);
+                receive_count += len;
+                label7.Text = "RX: " + receive_count.ToString() + " Bytes";
+
+                string str = "";
+                if (r_hex.Checked)
+                {
+                    for (int i = 0; i < len; i++)
+                        str += data[i].ToString("X2") + " ";
+                }
+                else if (r_dex.Checked)
+                {
+                    for (int i = 0; i < len; i++)
+                        str += data[i].ToString() + " ";
+                }
+                else if (r_unicode.Checked)
+                    str = Encoding.Unicode.GetString(data, 0, len);
+                else if (r_utf8.Checked)
+                    str = Encoding.UTF8.GetString(data, 0, len);
+                else
+                    str = Encoding.GetEncoding("gb2312").GetString(data, 0, len);
+                if (checkBox1.Checked)
+                    str += "\r\n";
+                textBox_receive.AppendText(str);
+            }
+        }
         
         private void timer1_Tick(object sender, EventArgs e)
         {
