@@ -226,6 +226,82 @@ namespace Monitor
             public byte refInfo;
         }
         #endregion
+
+        private void Open_file_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            try
+            {
+                ofd.Filter = @"所有文件|*.*";
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    textBox2.Text = ofd.FileName;
+                    fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read);
+                    index = 0;
+                    // Send_File_Click and Stop_Send_file_Click leave these two disabled, so a
+                    // newly opened file can be sent and stopped again.
+                    Send_File.Enabled = true;
+                    Stop_Send_file.Enabled = true;
+                    label26.Text = "文件已打开";
+                }
+            }
+            finally
+            {
+                if (ofd != null) ofd.Dispose();
+            }
+        }
+
+        private void Send_File_Click(object sender, EventArgs e)
+        {
+            if (!serialPort.IsOpen)
+            {
+                MessageBox.Show("请先打开串口！");
+                return;
+            }
+            if (fs == null || !fs.CanRead)
+            {
+                MessageBox.Show("请先打开文件！");
+                return;
+            }
+            // checkBox17_CheckedChanged locks single and timed sending and forces HEX.
+            checkBox17.Checked = true;
+            checkBox17.Enabled = false;
+            Open_file.Enabled = false;
+            Send_File.Enabled = false;
+            label26.Text = "文件发送中...";
+            timer1.Start();
+            Thread thread = new Thread(Send_File_Thread);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Writes the file from index in blocks of size bytes. Stop_Send_file_Click ends it by
+        /// closing fs, and the thread then stops without a message.
+        /// </summary>
+        private void Send_File_Thread()
+        {
+            byte[] buffer = new byte[size];
+            int len;
+            try
+            {
+                fs.Position = index;
+                while ((len = fs.Read(buffer, 0, size)) > 0)
+                {
+                    serialPort.Write(buffer, 0, len);
+                    index += len;
+                    send_count += len;
+                }
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    label26.Text = "文件发送完成！";
+                    label8.Text = "TX: " + send_count.ToString() + " Bytes";
+                }));
+            }
+            catch (ObjectDisposedException)
+            {
+            }
+        }
     }
 
     internal static class Program

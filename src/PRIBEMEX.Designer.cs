@@ -371,6 +371,7 @@ namespace Monitor
             this.Open_file.Name = "Open_file";
             this.Open_file.Size = new System.Drawing.Size(62, 25);
             this.Open_file.Text = "打开文件";
+            this.Open_file.Click += new System.EventHandler(this.Open_file_Click);
             // 
             // Send_File
             // 
@@ -378,6 +379,7 @@ namespace Monitor
             this.Send_File.Name = "Send_File";
             this.Send_File.Size = new System.Drawing.Size(62, 25);
             this.Send_File.Text = "发送文件";
+            this.Send_File.Click += new System.EventHandler(this.Send_File_Click);
             // 
             // Stop_Send_file
             // 
