@@ -308,11 +308,11 @@ namespace Monitor
                                             writer_UBX_RXM_RAWX.Write("\t");
                                             writer_UBX_RXM_RAWX.Write(string.Format("{0,3}", rxm_data.cno));//cno
                                             writer_UBX_RXM_RAWX.Write("\t");
-                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,10:F5}", (rxm_data.prStdev * 0.01 *(Math.Pow(2,raxm_data.numMeas)))));//prStdev
+                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,10:F5}", (0.01 * Math.Pow(2, rxm_data.prStdev & 0x0F))));//prStdev
                                             writer_UBX_RXM_RAWX.Write("\t");
                                             writer_UBX_RXM_RAWX.Write(string.Format("{0,10:F5}", (rxm_data.cpStdev * 0.004)));//cpStdev
                                             writer_UBX_RXM_RAWX.Write("\t");
-                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,10:F5}", (rxm_data.doStdev * 0.002 * (Math.Pow(2, raxm_data.numMeas)))));//doStdev
+                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,10:F5}", (0.002 * Math.Pow(2, rxm_data.doStdev & 0x0F))));//doStdev
                                             writer_UBX_RXM_RAWX.Write("\t");
                                             writer_UBX_RXM_RAWX.Write(string.Format("{0,3}", rxm_data.trkStat));//trkStat
                                             writer_UBX_RXM_RAWX.Write("\n");
@@ -426,7 +426,7 @@ namespace Monitor
                                     tim_tp.flags = data[20];
                                     if (flags_UBX_TIM_TP == true)
                                     {
-                                        writer_UBX_TIM_TP.Write(string.Format("{0,15:F3}", (tim_tp.towMS * 0.001 + tim_tp.towSubMS * 0.001)));
+                                        writer_UBX_TIM_TP.Write(string.Format("{0,15:F3}", (tim_tp.towMS * 0.001 + tim_tp.towSubMS * Math.Pow(2, -32) * 0.001)));
                                         writer_UBX_TIM_TP.Write("\t");
                                         // qErr is scaled by 1e-12, so 1500 prints as 0.0000000015.
                                         writer_UBX_TIM_TP.Write(string.Format("{0,15:F10}", (tim_tp.qErr * 0.000000000001)));
@@ -671,6 +671,48 @@ namespace Monitor
 
             button4.Text = "打开文件";
         }
+        /// <summary>
+        /// Fills textBox1 with the UBX log the user picks.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            try
+            {
+                ofd.Filter = @"所有文件|*.*";
+                ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                ofd.RestoreDirectory = false;
+                ofd.ShowDialog();
+                string file = ofd.FileName;
+                textBox1.Text = file;
+            }
+            finally
+            {
+                if (ofd != null) ofd.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Fills textBox5 with the debug log the user picks.
+        /// </summary>
+        private void button4_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            try
+            {
+                ofd.Filter = @"所有文件|*.*";
+                ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+                ofd.RestoreDirectory = false;
+                ofd.ShowDialog();
+                string file = ofd.FileName;
+                textBox5.Text = file;
+            }
+            finally
+            {
+                if (ofd != null) ofd.Dispose();
+            }
+        }
+
         /// <summary>
         /// Fills textBox6 with the .txt log the user picks.
         /// </summary>

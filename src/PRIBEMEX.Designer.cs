@@ -993,6 +993,7 @@ namespace Monitor
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(80, 25);
             this.button2.Text = "打开文件";
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button1
             // 
@@ -1021,6 +1022,7 @@ namespace Monitor
             this.button4.Name = "button4";
             this.button4.Size = new System.Drawing.Size(80, 25);
             this.button4.Text = "打开文件";
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // button3
             // 
