@@ -738,6 +738,45 @@ namespace Monitor
         }
 
         /// <summary>
+        /// Reads the decoded log named in textBox6, taking the first number of each line as its
+        /// time in seconds, and charts how far each step is from the 0.05 s of a 20 Hz log.
+        /// </summary>
+        private void button5_Click(object sender, EventArgs e)
+        {
+            String path = textBox6.Text;
+
+            if (path == "")
+            {
+                MessageBox.Show("请选择要分析的日志！", "Error");
+                return;
+            }
+            double tolerance = 0.001;
+            List<double> times = new List<double>();
+            foreach (string line in File.ReadAllLines(path))
+            {
+                foreach (string s in line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    double t;
+                    if (double.TryParse(s, out t))
+                    {
+                        times.Add(t);
+                        break;
+                    }
+                }
+            }
+            List<double> time_diffs = new List<double>();
+            List<int> irregular_indices = new List<int>();
+            for (int i = 0; i < times.Count - 1; i++)
+            {
+                time_diffs.Add((times[i + 1] - times[i]) - 0.05);
+                if (Math.Abs(time_diffs[i]) > tolerance)
+                    irregular_indices.Add(i);
+            }
+            PlotHistogram(time_diffs, tolerance);
+            PlotScatter(irregular_indices, time_diffs);
+        }
+
+        /// <summary>
         /// Each |val| is counted into 1 ms bins from 1 ms to 10 ms, plus one open bin above 10 ms.
         /// Bin i holds values in (bins[i], bins[i+1]]. So 0.0025 goes to "&gt;2ms", exactly 0.002
         /// goes to "&gt;1ms", and values of 1 ms or less are not counted anywhere.

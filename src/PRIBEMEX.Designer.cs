@@ -1059,6 +1059,7 @@ namespace Monitor
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(80, 25);
             this.button5.Text = "时间分析";
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // timer1
             // 

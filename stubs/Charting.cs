@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting, which Mono ships as a shell:
 // only the members PlotHistogram and PlotScatter call, drawn through ZedGraph. The chart's
-// pane is filled from its areas, series and titles when its window is created.
+// pane is filled from its areas, series and titles when it is shown.
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -16,9 +16,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public List<Series> Series = new List<Series>();
         public List<string> Titles = new List<string>();
 
-        protected override void OnHandleCreated(EventArgs e)
+        protected override void OnVisibleChanged(EventArgs e)
         {
+            base.OnVisibleChanged(e);
+            // Under Mono, ZedGraphControl's constructor already shows the control, before its
+            // pane exists.
             GraphPane pane = GraphPane;
+            if (!Visible || pane == null)
+                return;
             pane.CurveList.Clear();
             pane.Title.Text = string.Join("\n", Titles.ToArray());
             if (ChartAreas.Count > 0)
@@ -35,7 +40,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     pane.AddCurve(s.Name, s.Points.List, Color.Red, SymbolType.Circle).Line.IsVisible = false;
             }
             AxisChange();
-            base.OnHandleCreated(e);
         }
     }
 
