@@ -24,7 +24,7 @@ namespace Monitor
                 MessageBox.Show("请选择要解码的文件！", "Error");
                 return;
             }
-            fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
             // This message box is modal, so decoding starts only after it is dismissed. The loop
             // then runs on the UI thread until it finishes.
             MessageBox.Show("正在解码中，请等待......", "Info");
@@ -118,9 +118,10 @@ namespace Monitor
                             // bytes are stored in data[98] and data[99].
                             data_length = (BitConverter.ToUInt16(data, 4)) + 6;
 
-                            // If the total reaches 0x1000, the frame is rejected and the search
-                            // for sync starts again.
-                            if (data_length > 4 && data_length < 0x1000)
+                            // An empty payload is rejected, since state 2 ends only on a payload
+                            // byte, and so is a total from 0xFFF up, whose two checksum bytes would
+                            // not fit in data. The search for sync then starts again.
+                            if (data_length > 6 && data_length < 0xFFF)
                                 state = 2;
                             else
                                 state = length = 0;
@@ -534,7 +535,7 @@ namespace Monitor
                 MessageBox.Show("请选择要解码的文件！", "Error");
                 return;
             }
-            fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
             MessageBox.Show("正在解码中，请等待......", "Info");
             button4.Text = "解码中";
             button4.Enabled = false;

@@ -277,7 +277,7 @@ namespace Monitor
 
         /// <summary>
         /// Writes the file from index in blocks of size bytes. Stop_Send_file_Click ends it by
-        /// closing fs, and the thread then stops without a message.
+        /// closing fs, and closing the port ends it too; the thread then stops without a message.
         /// </summary>
         private void Send_File_Thread()
         {
@@ -298,7 +298,7 @@ namespace Monitor
                     label8.Text = "TX: " + send_count.ToString() + " Bytes";
                 }));
             }
-            catch (ObjectDisposedException)
+            catch (Exception)
             {
             }
         }

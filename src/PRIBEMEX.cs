@@ -133,9 +133,9 @@ namespace Monitor
                 first_timer = send_count;
             }
             // This is the percent of the file sent since the baseline, in integer math: 512 bytes
-            // of a 2048-byte file gives 25. A value of 100 or more is reset to 0, so the label
-            // returns to 0% rather than showing 100%.
-            progressBar1.Value = (int)((send_count - first_timer) * 100 / fs.Length);
+            // of a 2048-byte file gives 25, and an empty file counts as one byte long. A value of
+            // 100 or more is reset to 0, so the label returns to 0% rather than showing 100%.
+            progressBar1.Value = (int)((send_count - first_timer) * 100 / Math.Max(fs.Length, 1));
             if (!(progressBar1.Value < 100))
                 progressBar1.Value = 0;
                 
@@ -169,9 +169,13 @@ namespace Monitor
             s_hex.Enabled = s_ascii.Enabled = s_dex.Enabled = s_unicode.Enabled = s_utf8.Enabled = true;
             s_hex.Enabled = r_ascii.Enabled = r_dex.Enabled = r_unicode.Enabled = r_utf8.Enabled = true;
             
-            // timer1 was stopped above before fs is closed, because its tick reads fs.Length.
-            fs.Close();
-            fs.Dispose();
+            // timer1 was stopped above before fs is closed, because its tick reads fs.Length. No
+            // file is open before the first Open_file.
+            if (fs != null)
+            {
+                fs.Close();
+                fs.Dispose();
+            }
         }
 
         private void checkBox17_CheckedChanged(object sender, EventArgs e)
@@ -242,7 +246,9 @@ namespace Monitor
         private void Clear_one_send_Click(object sender, EventArgs e)
         {
             textBox_send.Text = "";
-            // send_count is also the base that file progress in timer1_Tick is measured against.
+            // send_count is also the base that file progress in timer1_Tick is measured against,
+            // so a baseline already taken there moves down with it.
+            if (first_timer != 0) first_timer -= send_count;
             send_count = 0;
             label8.Text ="TX: " + send_count.ToString() + " Bytes";
 
@@ -253,7 +259,9 @@ namespace Monitor
             // Timed sending starts only with an open port; otherwise the box is unchecked again.
             if (!serialPort.IsOpen)
             {
-                MessageBox.Show("请先打开串口！");
+                // Unchecking raises this handler again, so here and below only the check itself
+                // is warned of.
+                if (checkBox3.Checked) MessageBox.Show("请先打开串口！");
                 checkBox3.Checked = false;
             }
             else
@@ -262,7 +270,7 @@ namespace Monitor
                 {
                     // A Timer interval must be positive, so zero is refused before it reaches
                     // timer2.Interval.
-                    MessageBox.Show("定时时间不能为0！");
+                    if (checkBox3.Checked) MessageBox.Show("定时时间不能为0！");
                     checkBox3.Checked = false;
                 }
                 else if (checkBox3.Checked)
@@ -1411,6 +1419,9 @@ namespace Monitor
                 }
                 catch (Exception ex)
                 {
+                    // Timed sending stops while the port is still open, or timer2 would go on
+                    // sending into the closed port below and raise a message on every tick.
+                    checkBox3.Checked = false;
                     MessageBox.Show("错误：" + ex.Message);
                     serialPort.Close();
                     serialPort = new SerialPort();

@@ -99,6 +99,24 @@ namespace Monitor.Tests
         }
 
         [Fact]
+        public void A_frame_with_no_payload_or_too_long_for_the_buffer_is_skipped()
+        {
+            string path = Path.GetTempFileName();
+            Action<BinaryWriter> tp = w => { w.Write(345600100u); w.Write(0u); w.Write(0); w.Write((ushort)2300); w.Write((byte)3); w.Write((byte)0); };
+            File.WriteAllBytes(path, Frame(0x01, 0x07, w => { }).Concat(Frame(0x0D, 0x01, tp))
+                .Concat(Frame(0x0A, 0x04, w => w.Write(new byte[4089]))).Concat(Frame(0x0D, 0x01, tp)).ToArray());
+            using (var d = new Driver())
+            {
+                d.Get<TextBox>("textBox1").Text = path;
+                d.Click("button1");
+                Assert.Equal("解码完成！！", d.Messages.Last());
+            }
+            Assert.Equal(2, File.ReadAllLines(path + "_UBX_TIM_TP.txt").Length);
+            File.Delete(path);
+            File.Delete(path + "_UBX_TIM_TP.txt");
+        }
+
+        [Fact]
         public void Decoding_without_a_file_asks_for_one()
         {
             using (var d = new Driver())

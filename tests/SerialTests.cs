@@ -140,6 +140,16 @@ namespace Monitor.Tests
                 Assert.True(sent.Length >= 3, "sent " + sent.Length);
                 Assert.All(sent, b => Assert.Equal((byte)'x', b));
                 Assert.Empty(Driver.Received(200));
+
+                // A send that fails stops the timed sending with its one error message.
+                int shown = d.Messages.Count;
+                d.Get<NumericUpDown>("numericUpDown1").Value = 100;
+                d.Get<RadioButton>("s_hex").Checked = true;
+                d.Get<TextBox>("textBox_send").Text = "ZZ";
+                timed.Checked = true;
+                Driver.Pump(300);
+                Assert.StartsWith("错误：", d.Messages.Skip(shown).Single());
+                Assert.False(timed.Checked);
             }
         }
 
