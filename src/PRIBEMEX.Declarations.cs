@@ -16,7 +16,7 @@ namespace Monitor
         public static string strBaudRate = "";
         public static string strDataBits = "";
         public static string strStopBits = "";
-        #region MyRegion
+        #region Fields and log message types
 
         /// <summary>
         /// Like the port settings, these are static, so only one stream and one position exist per
@@ -301,23 +301,6 @@ namespace Monitor
             catch (Exception)
             {
             }
-        }
-    }
-
-    internal static class Program
-    {
-        /// <summary>
-        /// 应用程序的主入口点。
-        /// </summary>
-        [STAThread]
-        static void Main()
-        {
-            Application.EnableVisualStyles();
-            // This must run before any window is created; once one exists, the call throws
-            // InvalidOperationException.
-            Application.SetCompatibleTextRenderingDefault(false);
-            // Run blocks until this form closes, and then Main returns.
-            Application.Run(new PRIBEMEX());
         }
     }
 }
