@@ -25,7 +25,7 @@ namespace Monitor
         static FileStream fs = null;
         static long index = 0;
         static int size = 4095;
-        static long first_timer = 0;
+        static long first_send_count = 0;
         StreamWriter writer_UBX_NAV_PVT;
         StreamWriter writer_UBX_NAV_TIMEGPS;
         StreamWriter writer_UBX_TIM_TP;

@@ -34,9 +34,9 @@ namespace Monitor
             byte[] byData = new byte[0];
             // The whole file is read into memory in one call. The encoding argument has no effect
             // on ReadBytes.
-            BinaryReader oR = new BinaryReader(fs, Encoding.UTF8);
+            BinaryReader reader = new BinaryReader(fs, Encoding.UTF8);
             int file_length = ((int)fs.Length);
-            byData = oR.ReadBytes(file_length);
+            byData = reader.ReadBytes(file_length);
 
             int state = 0;       
             int i, j;
@@ -50,9 +50,9 @@ namespace Monitor
             bool flags_UBX_RXM_RAWX = false;
             bool flags_UBX_RXM_SFRBX = false;
 
-            UBX_NAV_PVT_Pack nav_ned = default(UBX_NAV_PVT_Pack);
+            UBX_NAV_PVT_Pack nav_pvt = default(UBX_NAV_PVT_Pack);
             UBX_NAV_TIMEGPS_Pack time_gps;
-            UBX_RXM_RAWX_Pack raxm_data;///整体
+            UBX_RXM_RAWX_Pack rawx_data;///整体
             RXM_DATA_Pack rxm_data = default(RXM_DATA_Pack);//单星
             UBX_TIM_TP_Pack tim_tp = default(UBX_TIM_TP_Pack);
             DateTime gpst0 = new DateTime(1980, 1, 6, 0, 0, 0, DateTimeKind.Utc);
@@ -163,42 +163,42 @@ namespace Monitor
                                 // a little-endian machine.
                                 if (data[2] == 0x01 && data[3] == 0x07)//UBX_NAV_PVT
                                 {
-                                    nav_ned.CLASS = data[2];
-                                    nav_ned.ID = data[3];
-                                    nav_ned.length = BitConverter.ToUInt16(data, 4);
-                                    nav_ned.iTOW = BitConverter.ToUInt32(data, 6);
-                                    nav_ned.year = BitConverter.ToUInt16(data, 10);
-                                    nav_ned.month = data[12];
-                                    nav_ned.day = data[13];
-                                    nav_ned.hour = data[14];
-                                    nav_ned.min = data[15];
-                                    nav_ned.sec = data[16];
-                                    nav_ned.valid = data[17];
-                                    nav_ned.t_Acc = BitConverter.ToUInt32(data, 18);
-                                    nav_ned.nano = BitConverter.ToInt32(data, 22);
-                                    nav_ned.fix_type = data[26];
-                                    nav_ned.flags = data[27];
-                                    nav_ned.flags2 = data[28];
-                                    nav_ned.numSV = data[29];
-                                    nav_ned.lon = BitConverter.ToInt32(data, 30);
-                                    nav_ned.lat = BitConverter.ToInt32(data, 34);
-                                    nav_ned.height = BitConverter.ToInt32(data, 38);
-                                    nav_ned.hMSL = BitConverter.ToInt32(data, 42);
-                                    nav_ned.hAcc = BitConverter.ToUInt32(data, 46);
-                                    nav_ned.vAcc = BitConverter.ToUInt32(data, 50);
-                                    nav_ned.velN = BitConverter.ToInt32(data, 54);//54
-                                    nav_ned.velE = BitConverter.ToInt32(data, 58);
-                                    nav_ned.velD = BitConverter.ToInt32(data, 62);
-                                    nav_ned.gSpeed = BitConverter.ToInt32(data, 66);
-                                    nav_ned.headMot = BitConverter.ToInt32(data, 70);
-                                    nav_ned.sAcc = BitConverter.ToUInt32(data, 74);
-                                    nav_ned.headAcc = BitConverter.ToUInt32(data, 78);
-                                    nav_ned.pDOP = BitConverter.ToUInt16(data, 82);
-                                    nav_ned.headVeh = BitConverter.ToInt32(data, 90);
+                                    nav_pvt.CLASS = data[2];
+                                    nav_pvt.ID = data[3];
+                                    nav_pvt.length = BitConverter.ToUInt16(data, 4);
+                                    nav_pvt.iTOW = BitConverter.ToUInt32(data, 6);
+                                    nav_pvt.year = BitConverter.ToUInt16(data, 10);
+                                    nav_pvt.month = data[12];
+                                    nav_pvt.day = data[13];
+                                    nav_pvt.hour = data[14];
+                                    nav_pvt.min = data[15];
+                                    nav_pvt.sec = data[16];
+                                    nav_pvt.valid = data[17];
+                                    nav_pvt.t_Acc = BitConverter.ToUInt32(data, 18);
+                                    nav_pvt.nano = BitConverter.ToInt32(data, 22);
+                                    nav_pvt.fix_type = data[26];
+                                    nav_pvt.flags = data[27];
+                                    nav_pvt.flags2 = data[28];
+                                    nav_pvt.numSV = data[29];
+                                    nav_pvt.lon = BitConverter.ToInt32(data, 30);
+                                    nav_pvt.lat = BitConverter.ToInt32(data, 34);
+                                    nav_pvt.height = BitConverter.ToInt32(data, 38);
+                                    nav_pvt.hMSL = BitConverter.ToInt32(data, 42);
+                                    nav_pvt.hAcc = BitConverter.ToUInt32(data, 46);
+                                    nav_pvt.vAcc = BitConverter.ToUInt32(data, 50);
+                                    nav_pvt.velN = BitConverter.ToInt32(data, 54);//54
+                                    nav_pvt.velE = BitConverter.ToInt32(data, 58);
+                                    nav_pvt.velD = BitConverter.ToInt32(data, 62);
+                                    nav_pvt.gSpeed = BitConverter.ToInt32(data, 66);
+                                    nav_pvt.headMot = BitConverter.ToInt32(data, 70);
+                                    nav_pvt.sAcc = BitConverter.ToUInt32(data, 74);
+                                    nav_pvt.headAcc = BitConverter.ToUInt32(data, 78);
+                                    nav_pvt.pDOP = BitConverter.ToUInt16(data, 82);
+                                    nav_pvt.headVeh = BitConverter.ToInt32(data, 90);
 
                                     //获取当前时间（rcv_tow）
-                                    nowt = new DateTime((int)nav_ned.year, (int)nav_ned.month, (int)nav_ned.day,
-                                                         (int)nav_ned.hour, (int)nav_ned.min, (int)nav_ned.sec, DateTimeKind.Utc);
+                                    nowt = new DateTime((int)nav_pvt.year, (int)nav_pvt.month, (int)nav_pvt.day,
+                                                         (int)nav_pvt.hour, (int)nav_pvt.min, (int)nav_pvt.sec, DateTimeKind.Utc);
                                     ts = nowt - gpst0;
                                     gps_time_now = (int)(ts.TotalSeconds);
 
@@ -219,29 +219,29 @@ namespace Monitor
                                         // scaled by 1e-7, so 399042000 becomes 39.90420000. hMSL,
                                         // the velocities, gSpeed, hAcc, vAcc and sAcc are scaled
                                         // by 0.001, and headAcc is scaled by 1e-5.
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F2}", (nav_ned.iTOW * 0.001)));//gps
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F2}", (nav_pvt.iTOW * 0.001)));//gps
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F8}", (nav_ned.lat * 1e-07)));//lat
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F8}", (nav_pvt.lat * 1e-07)));//lat
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F8}", (nav_ned.lon * 1e-07)));//lon
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,15:F8}", (nav_pvt.lon * 1e-07)));//lon
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_ned.hMSL * 0.001)));//height
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_pvt.hMSL * 0.001)));//height
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_ned.velN * 0.001)));//vel-N
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_pvt.velN * 0.001)));//vel-N
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_ned.velE * 0.001)));//vel-E
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_pvt.velE * 0.001)));//vel-E
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_ned.velD * 0.001)));//vel-D
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,5:F3}", (nav_pvt.velD * 0.001)));//vel-D
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,20:F10}", (nav_ned.gSpeed * 0.001)));//gSpeed
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,20:F10}", (nav_pvt.gSpeed * 0.001)));//gSpeed
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,25:F6}", (nav_ned.headAcc*0.00001)));//headacc
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,25:F6}", (nav_pvt.headAcc*0.00001)));//headacc
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_ned.hAcc * 0.001)));//hacc
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_pvt.hAcc * 0.001)));//hacc
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_ned.vAcc * 0.001)));//vacc
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_pvt.vAcc * 0.001)));//vacc
                                         writer_UBX_NAV_PVT.Write("\t");
-                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_ned.sAcc * 0.001)));//sacc
+                                        writer_UBX_NAV_PVT.Write(string.Format("{0,10:F5}", (nav_pvt.sAcc * 0.001)));//sacc
                                         writer_UBX_NAV_PVT.Write("\n");
 
                                     }
@@ -251,17 +251,17 @@ namespace Monitor
                                 else if (data[2] == 0x02 && data[3] == 0x15)	//rxm-rawx
                                 {
                                     //整体
-                                    raxm_data.CLASS = data[2];
-                                    raxm_data.ID = data[3];
-                                    raxm_data.length = BitConverter.ToUInt16(data, 4);
-                                    raxm_data.rcvTow = BitConverter.ToDouble(data, 6);
-                                    raxm_data.week = BitConverter.ToUInt16(data, 14);
-                                    raxm_data.leapS = (sbyte)(data[16]);
-                                    raxm_data.numMeas = data[17];
-                                    raxm_data.recStat = data[18];
-                                    raxm_data.reserved1 = data[19];
-                                    raxm_data.reserved2 = data[20];
-                                    raxm_data.reserved3 = data[21];
+                                    rawx_data.CLASS = data[2];
+                                    rawx_data.ID = data[3];
+                                    rawx_data.length = BitConverter.ToUInt16(data, 4);
+                                    rawx_data.rcvTow = BitConverter.ToDouble(data, 6);
+                                    rawx_data.week = BitConverter.ToUInt16(data, 14);
+                                    rawx_data.leapS = (sbyte)(data[16]);
+                                    rawx_data.numMeas = data[17];
+                                    rawx_data.recStat = data[18];
+                                    rawx_data.reserved1 = data[19];
+                                    rawx_data.reserved2 = data[20];
+                                    rawx_data.reserved3 = data[21];
                                     // The writer is opened before the measurement loop, so a
                                     // packet with numMeas 0 still creates the file.
                                     if(!flags_UBX_RXM_RAWX)
@@ -270,7 +270,7 @@ namespace Monitor
                                         writer_UBX_RXM_RAWX = new StreamWriter(path + "_UBX_RXM_RAWX.txt");
                                     }
                                     //单星
-                                    for (j = 0; j < raxm_data.numMeas; j++)
+                                    for (j = 0; j < rawx_data.numMeas; j++)
                                     {
                                         rxm_data.prMes = BitConverter.ToDouble(data, (22 + j * 32));
                                         rxm_data.cpMes = BitConverter.ToDouble(data, (30 + j * 32));
@@ -291,7 +291,7 @@ namespace Monitor
 
                                             // rcvTow is repeated on every measurement line so each
                                             // row stands on its own.
-                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,15:F2}",raxm_data.rcvTow));//rcvTow
+                                            writer_UBX_RXM_RAWX.Write(string.Format("{0,15:F2}",rawx_data.rcvTow));//rcvTow
                                             writer_UBX_RXM_RAWX.Write("\t");
                                             writer_UBX_RXM_RAWX.Write(string.Format("{0,3}", rxm_data.gnssId));//gnssId
                                             writer_UBX_RXM_RAWX.Write("\t");
@@ -515,7 +515,7 @@ namespace Monitor
                 flags_UBX_RXM_SFRBX = false;
             }
             // Closing the reader also closes fs.
-            oR.Close();
+            reader.Close();
             MessageBox.Show("解码完成！！", "Info");
             button2.Enabled = true;
             button1.Enabled = true;
@@ -541,17 +541,17 @@ namespace Monitor
             button4.Enabled = false;
             button3.Enabled = false;
             byte[] byData = new byte[0];
-            BinaryReader oR = new BinaryReader(fs, Encoding.UTF8);
+            BinaryReader reader = new BinaryReader(fs, Encoding.UTF8);
             int file_length = ((int)fs.Length);
-            byData = oR.ReadBytes(file_length);
+            byData = reader.ReadBytes(file_length);
 
             int state = 0;
-            int i, j;
+            int i, frame_length;
             int length_data = 0;
             byte[] data = new byte[1000];
             bool flags_Debug_GPS = false;
             length_data = 0;
-            j = 0;
+            frame_length = 0;
             Debug_GPS_Msg msg = new Debug_GPS_Msg();
             // Debug frames begin with 0x01 0x44 and are taken by position alone, with no checksum.
             // The 0x44 byte itself is used as the total frame length.
@@ -571,7 +571,7 @@ namespace Monitor
                         else
                         {
                             state = 0;
-                            j = 0;
+                            frame_length = 0;
                             length_data = 0;
                         }
 
@@ -580,9 +580,9 @@ namespace Monitor
                         if (byData[i] == 0x44)
                         {
                             data[length_data] = byData[i];
-                            // j becomes 0x44, which is 68. State 2 finishes when index 67 is
-                            // stored, so data[0..67] hold exactly one frame.
-                            j= (int)(byData[i]);
+                            // frame_length becomes 0x44, which is 68. State 2 finishes when index
+                            // 67 is stored, so data[0..67] hold exactly one frame.
+                            frame_length= (int)(byData[i]);
                             length_data++;
                             state = 2;
                         }
@@ -591,17 +591,17 @@ namespace Monitor
                             // A mismatch drops the pending 0x01, and this byte is not rechecked as
                             // a frame start.
                             state = 0;
-                            j = 0;
+                            frame_length = 0;
                             length_data = 0;
                         }
                         break;
                     case 2:
-                        if (length_data < (j-1))
+                        if (length_data < (frame_length-1))
                         {
                             data[length_data] = byData[i];
                             length_data++;
                         }
-                        else if (length_data == (j-1))
+                        else if (length_data == (frame_length-1))
                         {
                             if (flags_Debug_GPS == false)
                             {
@@ -651,14 +651,14 @@ namespace Monitor
 
                             // Reset here so the next byte is tested as a possible 0x01.
                             state = 0;
-                            j = 0;
+                            frame_length = 0;
                             length_data = 0;
                             
                         }
                         break;
                 }
             }
-            oR.Close();
+            reader.Close();
             if (flags_Debug_GPS == true)
             {
                 writer_Debug_GPS.Close();

@@ -125,17 +125,17 @@ namespace Monitor
             // Interval is never 0.
             timer1.Interval = ran.Next(99) + 1;
 
-            // first_timer captures send_count at the first tick after bytes have been counted, so
-            // bytes counted before the file started are not shown as progress. While send_count is
-            // 0 the baseline stays 0.
-            if (first_timer == 0 && send_count != 0)
+            // first_send_count captures send_count at the first tick after bytes have been counted,
+            // so bytes counted before the file started are not shown as progress. While send_count
+            // is 0 the baseline stays 0.
+            if (first_send_count == 0 && send_count != 0)
             {
-                first_timer = send_count;
+                first_send_count = send_count;
             }
             // This is the percent of the file sent since the baseline, in integer math: 512 bytes
             // of a 2048-byte file gives 25, and an empty file counts as one byte long. A value of
             // 100 or more is reset to 0, so the label returns to 0% rather than showing 100%.
-            progressBar1.Value = (int)((send_count - first_timer) * 100 / Math.Max(fs.Length, 1));
+            progressBar1.Value = (int)((send_count - first_send_count) * 100 / Math.Max(fs.Length, 1));
             if (!(progressBar1.Value < 100))
                 progressBar1.Value = 0;
                 
@@ -157,7 +157,7 @@ namespace Monitor
             timer1.Stop();
             // Clearing the baseline lets the next file send take a fresh starting count in
             // timer1_Tick.
-            first_timer = 0;
+            first_send_count = 0;
             Open_file.Enabled = true;
             progressBar1.Value = 0;
             label13.Text = "0%";
@@ -248,7 +248,7 @@ namespace Monitor
             textBox_send.Text = "";
             // send_count is also the base that file progress in timer1_Tick is measured against,
             // so a baseline already taken there moves down with it.
-            if (first_timer != 0) first_timer -= send_count;
+            if (first_send_count != 0) first_send_count -= send_count;
             send_count = 0;
             label8.Text ="TX: " + send_count.ToString() + " Bytes";
 
@@ -335,14 +335,14 @@ namespace Monitor
             // The button stays disabled while plotting, and f_timerDrawStop enables it again.
             button_Start.Enabled = false;
             this.Focus();
-            int A;
+            int fresh_time;
             // Only 1 to 299 ms is applied. Any other or unparsable entry writes "200" back into
             // the box but leaves timerDraw.Interval at its previous value.
-            if (int.TryParse(Data_FreshTime.Text.ToString(), out A))
+            if (int.TryParse(Data_FreshTime.Text.ToString(), out fresh_time))
             {
-                if (((int)A) > 0 && ((int)A) < 300)
+                if (((int)fresh_time) > 0 && ((int)fresh_time) < 300)
                 {
-                    timerDraw.Interval = (int)A;
+                    timerDraw.Interval = (int)fresh_time;
                 }
                 else
                 {
