@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,12 +30,9 @@ namespace Monitor
             button2.Text = "解码中";
             button2.Enabled = false;
             button1.Enabled = false;
-            byte[] byData = new byte[0];
-            // The whole file is read into memory in one call. The encoding argument has no effect
-            // on ReadBytes.
-            BinaryReader reader = new BinaryReader(fs, Encoding.UTF8);
-            int file_length = ((int)fs.Length);
-            byData = reader.ReadBytes(file_length);
+            // The whole file is read into memory in one call.
+            BinaryReader reader = new BinaryReader(fs);
+            byte[] byData = reader.ReadBytes((int)fs.Length);
 
             int state = 0;       
             int i, j;
@@ -97,7 +93,7 @@ namespace Monitor
                                 state = 1;
                                 // Both checksum bytes restart at zero here, so the sum covers
                                 // class, ID, length and payload but never the sync bytes.
-                                ck_b = (byte)(ck_a=0);
+                                ck_a = ck_b = 0;
                             }
                             else
                                 length = 0;
@@ -116,7 +112,7 @@ namespace Monitor
                             // the 6 header bytes gives the index just past the payload. For
                             // example, a 92-byte payload gives data_length 98, so the checksum
                             // bytes are stored in data[98] and data[99].
-                            data_length = (BitConverter.ToUInt16(data, 4)) + 6;
+                            data_length = BitConverter.ToUInt16(data, 4) + 6;
 
                             // An empty payload is rejected, since state 2 ends only on a payload
                             // byte, and so is a total from 0xFFF up, whose two checksum bytes would
@@ -197,8 +193,8 @@ namespace Monitor
                                     nav_pvt.headVeh = BitConverter.ToInt32(data, 90);
 
                                     //获取当前时间（rcv_tow）
-                                    nowt = new DateTime((int)nav_pvt.year, (int)nav_pvt.month, (int)nav_pvt.day,
-                                                         (int)nav_pvt.hour, (int)nav_pvt.min, (int)nav_pvt.sec, DateTimeKind.Utc);
+                                    nowt = new DateTime(nav_pvt.year, nav_pvt.month, nav_pvt.day,
+                                                         nav_pvt.hour, nav_pvt.min, nav_pvt.sec, DateTimeKind.Utc);
                                     ts = nowt - gpst0;
                                     gps_time_now = (int)(ts.TotalSeconds);
 
@@ -256,7 +252,7 @@ namespace Monitor
                                     rawx_data.length = BitConverter.ToUInt16(data, 4);
                                     rawx_data.rcvTow = BitConverter.ToDouble(data, 6);
                                     rawx_data.week = BitConverter.ToUInt16(data, 14);
-                                    rawx_data.leapS = (sbyte)(data[16]);
+                                    rawx_data.leapS = (sbyte)data[16];
                                     rawx_data.numMeas = data[17];
                                     rawx_data.recStat = data[18];
                                     rawx_data.reserved1 = data[19];
@@ -453,7 +449,7 @@ namespace Monitor
                                     time_gps.iTOW = BitConverter.ToUInt32(data, 6);
                                     time_gps.fTOW = BitConverter.ToInt32(data, 10);
                                     time_gps.week = BitConverter.ToInt16(data, 14);
-                                    time_gps.leapS = (sbyte)(data[16]);
+                                    time_gps.leapS = (sbyte)data[16];
                                     time_gps.valid = data[17];
                                     time_gps.tAcc = BitConverter.ToUInt32(data, 18);
 
@@ -540,17 +536,14 @@ namespace Monitor
             button4.Text = "解码中";
             button4.Enabled = false;
             button3.Enabled = false;
-            byte[] byData = new byte[0];
-            BinaryReader reader = new BinaryReader(fs, Encoding.UTF8);
-            int file_length = ((int)fs.Length);
-            byData = reader.ReadBytes(file_length);
+            BinaryReader reader = new BinaryReader(fs);
+            byte[] byData = reader.ReadBytes((int)fs.Length);
 
             int state = 0;
             int i, frame_length;
             int length_data = 0;
             byte[] data = new byte[1000];
             bool flags_Debug_GPS = false;
-            length_data = 0;
             frame_length = 0;
             Debug_GPS_Msg msg = new Debug_GPS_Msg();
             // Debug frames begin with 0x01 0x44 and are taken by position alone, with no checksum.
@@ -582,7 +575,7 @@ namespace Monitor
                             data[length_data] = byData[i];
                             // frame_length becomes 0x44, which is 68. State 2 finishes when index
                             // 67 is stored, so data[0..67] hold exactly one frame.
-                            frame_length= (int)(byData[i]);
+                            frame_length = byData[i];
                             length_data++;
                             state = 2;
                         }
@@ -684,8 +677,7 @@ namespace Monitor
                 ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 ofd.RestoreDirectory = false;
                 ofd.ShowDialog();
-                string file = ofd.FileName;
-                textBox1.Text = file;
+                textBox1.Text = ofd.FileName;
             }
             finally
             {
@@ -705,8 +697,7 @@ namespace Monitor
                 ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 ofd.RestoreDirectory = false;
                 ofd.ShowDialog();
-                string file = ofd.FileName;
-                textBox5.Text = file;
+                textBox5.Text = ofd.FileName;
             }
             finally
             {
@@ -727,8 +718,7 @@ namespace Monitor
                 ofd.RestoreDirectory = false; //设置为 true 对话框关闭前还原当前目录
                 // textBox6 receives FileName no matter which button closed the dialog.
                 ofd.ShowDialog();
-                string file = ofd.FileName;
-                textBox6.Text = file;
+                textBox6.Text = ofd.FileName;
             }
             finally
             {

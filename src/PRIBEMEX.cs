@@ -136,7 +136,7 @@ namespace Monitor
             // of a 2048-byte file gives 25, and an empty file counts as one byte long. A value of
             // 100 or more is reset to 0, so the label returns to 0% rather than showing 100%.
             progressBar1.Value = (int)((send_count - first_send_count) * 100 / Math.Max(fs.Length, 1));
-            if (!(progressBar1.Value < 100))
+            if (progressBar1.Value >= 100)
                 progressBar1.Value = 0;
                 
             label13.Text = progressBar1.Value.ToString() + "%";
@@ -307,11 +307,11 @@ namespace Monitor
                 // This appends one point per tick to the lists given to the graphs in
                 // button_Start_Click. y0 is a sawtooth from 0 to 99, and y1 is 200 times
                 // sin(i/10), so i = 15 gives about 199.5.
-                x0.Add((float)timerDrawI);
-                y0.Add((float)(timerDrawI % 100));
+                x0.Add(timerDrawI);
+                y0.Add(timerDrawI % 100);
 
-                x1.Add((float)timerDrawI);
-                y1.Add((float)Math.Sin((double)(((float)timerDrawI)/10)) * 200f);
+                x1.Add(timerDrawI);
+                y1.Add((float)Math.Sin(timerDrawI / 10f) * 200f);
             timerDrawI++;
             Graph_I.f_Refresh();
             Graph_V.f_Refresh();
@@ -338,11 +338,11 @@ namespace Monitor
             int fresh_time;
             // Only 1 to 299 ms is applied. Any other or unparsable entry writes "200" back into
             // the box but leaves timerDraw.Interval at its previous value.
-            if (int.TryParse(Data_FreshTime.Text.ToString(), out fresh_time))
+            if (int.TryParse(Data_FreshTime.Text, out fresh_time))
             {
-                if (((int)fresh_time) > 0 && ((int)fresh_time) < 300)
+                if (fresh_time > 0 && fresh_time < 300)
                 {
-                    timerDraw.Interval = (int)fresh_time;
+                    timerDraw.Interval = fresh_time;
                 }
                 else
                 {
@@ -481,11 +481,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send0.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send0.Text, @"\s", "");
 
                             // In hex mode whitespace is removed first, then every pair of hex
                             // digits becomes one byte, and len starts as the pair count. "A1 B2 C"
@@ -582,11 +578,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send1.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send1.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -671,11 +663,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send2.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send2.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -758,11 +746,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send3.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send3.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -845,11 +829,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send4.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send4.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -932,11 +912,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send5.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send5.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -1019,11 +995,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send6.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send6.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -1106,11 +1078,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send7.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send7.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -1193,11 +1161,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send8.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send8.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -1280,11 +1244,7 @@ namespace Monitor
                         if (checkBox15.Checked)
                         {
 
-                            string vvv = Send9.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(Send9.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
@@ -1368,11 +1328,7 @@ namespace Monitor
                         if (s_hex.Checked)
                         {
 
-                            string vvv = textBox_send.Text;
-                            string patterns = @"\s";
-                            string replaces = "";
-                            System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(patterns);
-                            string str = rgx.Replace(vvv, replaces);
+                            string str = System.Text.RegularExpressions.Regex.Replace(textBox_send.Text, @"\s", "");
 
                             len = (str.Length - str.Length % 2) / 2;
                             for (int i = 0; i < len; i++)
