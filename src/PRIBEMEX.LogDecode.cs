@@ -115,9 +115,9 @@ namespace Monitor
                             data_length = BitConverter.ToUInt16(data, 4) + 6;
 
                             // An empty payload is rejected, since state 2 ends only on a payload
-                            // byte, and so is a total from 0xFFF up, whose two checksum bytes would
-                            // not fit in data. The search for sync then starts again.
-                            if (data_length > 6 && data_length < 0xFFF)
+                            // byte, and so is a total whose two checksum bytes would not fit in
+                            // data. The search for sync then starts again.
+                            if (data_length > 6 && data_length < data.Length - 1)
                                 state = 2;
                             else
                                 state = length = 0;
